@@ -23,5 +23,30 @@ namespace SMEVService
         /// Created once per instance, so a stopped service cannot be restarted with a fresh token.
         /// </summary>
         private readonly CancellationTokenSource _stoppingCts = new CancellationTokenSource();
+
+        public AppService(ILogger<AppService> logger, Microsoft.Extensions.Options.IOptions<SmevConfig> smevConfig)
+        {
+            _logger = logger;
+            _smevConfig = smevConfig;
+        }
+
+        public Task StartAsync(CancellationToken cancellationToken)
+        {
+            starter = new Starter(_smevConfig.Value);
+            _executingTask = starter.Start(_stoppingCts.Token);
+            return Task.CompletedTask;
+        }
+
+        public async Task StopAsync(CancellationToken cancellationToken)
+        {
+            _stoppingCts.Cancel();
+            await Task.WhenAny(_executingTask, Task.Delay(Timeout.Infinite, cancellationToken));
+            _logger.LogInformation("SMEV server stopped");
+        }
+
+        public void Dispose()
+        {
+            _stoppingCts.Dispose();
+        }
     }
 }

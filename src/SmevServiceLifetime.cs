@@ -8,5 +8,14 @@ namespace SMEVService
     {
         private readonly Microsoft.Extensions.Hosting.IHostedService _service;
         private readonly Microsoft.Extensions.Options.IOptions<Smev.Server.SmevConfig> _smevConfig;
+
+        public SmevServiceLifetime(Microsoft.Extensions.Hosting.IHostedService service, Microsoft.Extensions.Options.IOptions<Smev.Server.SmevConfig> smevConfig,
+            IHostEnvironment environment, IHostApplicationLifetime applicationLifetime, ILoggerFactory loggerFactory,
+            Microsoft.Extensions.Options.IOptions<HostOptions> optionsAccessor)
+            : base(environment, applicationLifetime, loggerFactory, optionsAccessor)
+        {
+            _service = service;
+            _smevConfig = smevConfig;
+        }
     }
 }
